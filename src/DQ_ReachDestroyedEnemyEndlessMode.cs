@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class DQ_ReachDestroyedEnemyEndlessMode : DailyQuest {
+	public DQ_ReachDestroyedEnemyEndlessMode( int _target, int _rank ) {
+		id = 7;
+		targetID = MissionTargetID.DESTROY_ENDLESSMODE_ENEMY;
+		collected = 0;
+		isSuccess = false;
+
+		targetNumber = _target;
+		rank = _rank;
+		descriptionID = 196;
+	}
+
+	public override void onNotify(MissionTargetID id, string info) {
+		if (isSuccess == true)
+			return;
+
+		if (targetID == id) {
+			int index = int.Parse( info );
+			// Keeps the best single report rather than a sum: reports of 30 then 20 leave
+			// collected at 30. OnCollect is not called here.
+			if( this.collected < index ) {
+				this.collected = index;
+			}
+		}
+	}
+
+	public override string GetDescription() {
+		string description = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
+		return description;	
+	}
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class DQ_UpgradeMainShip : DailyQuest {
+
+	public DQ_UpgradeMainShip( int _target, int _rank ) {
+		id = 8;
+		targetID = MissionTargetID.UPGRADE_MAINSHIP;
+		isSuccess = false;
+
+		targetNumber = _target;
+		collected = 0;
+		rank = _rank;
+		descriptionID = 227; 
+	}
+
+	public override void Reload()
+	{
+		base.Reload();
+	}
+
+	public override void onNotify( MissionTargetID id, string info ) {
+		// Once the quest succeeds, later notifications are dropped.
+		if (isSuccess == true)
+			return;
+
+		// info is ignored; each UPGRADE_MAINSHIP notification adds exactly one.
+		if (targetID == id) {
+			OnCollect(1);
+		}
+	}
+
+	public override string GetDescription() {
+		string description = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
+		return description;	
+	}
+}
