@@ -1,0 +1,3 @@
+public enum PreBoosterType {
+	B_BOOSTER
+}

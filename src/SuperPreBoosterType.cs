@@ -1,0 +1,3 @@
+public enum SuperPreBoosterType {
+	SUPER_SHIELD
+}
