@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public class Quest {
+public abstract class Quest {
 	public int id;
 	public MissionTargetID targetID;
 	public bool isSuccess, isClaimed;
@@ -18,12 +18,9 @@ public class Quest {
 		isClaimed = true;
 	}
 
-	public virtual void onNotify( MissionTargetID id, string info ) {
-	}
+	public abstract void onNotify( MissionTargetID id, string info );
 
-	public virtual bool IsCompleted() {
-		return collected >= targetNumber;
-	}
+	public abstract bool IsCompleted();
 
 	public virtual string GetDescription() {
 		return GameManager.Instance.GetGameTextByID(descriptionID);
