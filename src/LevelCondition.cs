@@ -21,7 +21,7 @@ public class LevelCondition
 	public bool IsGoodToPlay(int msLevel, int ssLevel)
     {
 
-		if (mainShipLevel <= msLevel) return true;
+		if (mainShipLevel > msLevel) return false;
 		if (subShipLevel <= ssLevel) return true;
 		return false;
     }

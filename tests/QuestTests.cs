@@ -128,11 +128,11 @@ public class QuestTests {
 	}
 
 	[Fact]
-	public void LevelEntryNeedsEitherShipLevel() {
+	public void LevelEntryNeedsBothShipLevels() {
 		LevelCondition condition = new LevelCondition(3, 5, 4);
-		Assert.True(condition.IsGoodToPlay(5, 0));
-		Assert.True(condition.IsGoodToPlay(0, 4));
-		Assert.False(condition.IsGoodToPlay(4, 3));
+		Assert.True(condition.IsGoodToPlay(5, 4));
+		Assert.False(condition.IsGoodToPlay(5, 3));
+		Assert.False(condition.IsGoodToPlay(4, 4));
 	}
 
 	[Fact]
