@@ -16,7 +16,6 @@ public class DQ_PlayEndlessMode : DailyQuest {
 	}
 
 	public override string GetDescription() {
-		string description = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
-		return description;	
+		return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
 	}
 }

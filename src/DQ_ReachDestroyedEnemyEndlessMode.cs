@@ -27,7 +27,6 @@ public class DQ_ReachDestroyedEnemyEndlessMode : DailyQuest {
 	}
 
 	public override string GetDescription() {
-		string description = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
-		return description;	
+		return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
 	}
 }

@@ -30,7 +30,6 @@ public class DQ_UpgradeMainShip : DailyQuest {
 	}
 
 	public override string GetDescription() {
-		string description = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
-		return description;	
+		return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
 	}
 }

@@ -29,7 +29,6 @@ public class DQ_UpgradeTinyShip : DailyQuest {
 	}
 
 	public override string GetDescription() {
-		string description = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
-		return description;		
+		return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
 	}
 }

@@ -48,7 +48,6 @@ public class DQ_UseSuperBooster : DailyQuest {
 	}
 
 	public override string GetDescription() {
-		string description = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
-		return description;	
+		return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
 	}
 }

@@ -80,8 +80,7 @@ public class DQ_DestroyEnemy : DailyQuest
     }
     public override string GetDescription()
     {
-        string desc = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
-        return desc;
+        return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
     }
 }
 public class DQ_DestroyBoss : DailyQuest
@@ -98,8 +97,7 @@ public class DQ_DestroyBoss : DailyQuest
     }
     public override string GetDescription()
     {
-        string desc = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
-        return desc;
+        return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber);
     }
 }
 public class DQ_WinLevel : DailyQuest
@@ -146,7 +144,6 @@ public class DQ_WinLevel : DailyQuest
     }
     public override string GetDescription()
     {
-        string desc = string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber, minLevel, maxLevel);
-        return desc;
+        return string.Format(GameManager.Instance.GetGameTextByID(descriptionID), targetNumber, minLevel, maxLevel);
     }
 }
