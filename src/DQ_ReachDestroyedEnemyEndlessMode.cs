@@ -17,11 +17,11 @@ public class DQ_ReachDestroyedEnemyEndlessMode : DailyQuest {
 			return;
 
 		if (targetID == id) {
-			int index = int.Parse( info );
+			int destroyed = int.Parse( info );
 			// Keeps the best single report rather than a sum: reports of 30 then 20 leave
 			// collected at 30. OnCollect is not called here.
-			if( this.collected < index ) {
-				this.collected = index;
+			if( this.collected < destroyed ) {
+				this.collected = destroyed;
 			}
 		}
 	}
